@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using RST.Types;
+using RST.Common.Constants.PersistentEvents;
 using RstHsaMwRpcClientInterface;
 
 namespace RST.Actions

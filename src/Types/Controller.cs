@@ -1,5 +1,7 @@
 using Newtonsoft.Json.Linq;
-using RstHsaMwRpcClientInterface.Types;
+using RST.Common.Constants.ControllerFeatures;
+using RST.Common.Constants.ControllerFlags;
+using RST.Common.Constants.ControllerType;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,9 @@
 using RST.Types.Interfaces;
 using Newtonsoft.Json.Linq;
+using RST.Common.Constants.DeviceType;
+using RST.Common.Constants.DiskState;
+using RST.Common.Constants.DiskType;
+using RST.Common.Constants.DiskUsage;
 
 namespace RST.Types
 {

@@ -1,5 +1,3 @@
-using RST.Base.Error;
-using RST.Base.Schema.Validator;
 using System;
 using RstHsaMwRpcClientInterface;
 

@@ -1,5 +1,9 @@
 using Newtonsoft.Json.Linq;
 using RstDataInterfaces.Interfaces;
+using RST.Common.Constants.PcieBusSpeed;
+using RST.Common.Constants.PcieBusWidth;
+using RST.Common.Constants.PhyDeviceType;
+using RST.Common.Constants.PhySpeed;
 using System;
 
 namespace RST.Types

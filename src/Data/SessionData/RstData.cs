@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using RST.Types;
+using RST.Types.Interfaces;
+using RstDataInterfaces.Interfaces;
 using RstHsaMwRpcClientInterface;
 using Newtonsoft.Json.Linq;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RST.Types;
+using RstDataInterfaces.Interfaces;
 using RstHsaMwRpcClientInterface;
 using Newtonsoft.Json.Linq;
 
