@@ -17,9 +17,9 @@ namespace RST.Types
             ErrorMessage = message;
         }
 
-        protected RstDataExceptionBase(Exception innerException) : base(innerException?.Message, innerException)
+        protected RstDataExceptionBase(Exception innerException) : base(innerException.Message, innerException)
         {
-            ErrorMessage = innerException?.Message;
+            ErrorMessage = innerException.Message;
         }
     }
 }
