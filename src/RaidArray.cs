@@ -124,8 +124,8 @@ namespace RST
 				_MinDiskSize = TypeConverter.Parse<UInt64>(data.Value<String>("MinDiskSize"));
 
 				// RstClient_T20_GetArrayStatus_Extended1
-				_NumberOfDisks = data["NumberOfDisks"].Type == JTokenType.Null ? null : TypeConverter.Parse<UInt32?>(data.Value<String>("NumberOfDisks"));
-				_NumberOfVolumes = data["NumberOfVolumes"].Type == JTokenType.Null ? null : TypeConverter.Parse<UInt32?>(data.Value<String>("NumberOfVolumes"));
+				_NumberOfDisks = !data.ContainsKey("NumberOfDisks") || data["NumberOfDisks"].Type == JTokenType.Null ? null : TypeConverter.Parse<UInt32?>(data.Value<String>("NumberOfDisks"));
+				_NumberOfVolumes = !data.ContainsKey("NumberOfVolumes") || data["NumberOfVolumes"].Type == JTokenType.Null ? null : TypeConverter.Parse<UInt32?>(data.Value<String>("NumberOfVolumes"));
 			}
 
 			#endregion

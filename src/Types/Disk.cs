@@ -166,17 +166,12 @@ namespace RST.Types
 			_NcqDepth = TypeConverter.Parse<uint>(data.Value<string>("NcqDepth"));
 			_WriteCachePolicy = TypeConverter.Parse<WriteCachePolicyEnum>(data.Value<string>("WriteCachePolicy"));
 			_LockSecuritySettings = TypeConverter.Parse<LockSecuritySettingsEnum>(data.Value<string>("LockSecuritySettings"));
-			// The first three optional flags check only for a JSON null and not for a missing key,
-			// so a reply that omits IsOptaneModule, DoesFirmwareNeedUpdate or
-			// WindowsFlushingEnabled makes data[...] return null and the .Type access throw a
-			// NullReferenceException. Every later optional field checks ContainsKey first and ends
-			// up null instead.
-			_IsOptaneModule = data["IsOptaneModule"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("IsOptaneModule")) : null;
-			_DoesFirmwareNeedUpdate = data["DoesFirmwareNeedUpdate"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("DoesFirmwareNeedUpdate")) : null;
-			_WindowsFlushingEnabled = data["WindowsFlushingEnabled"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("WindowsFlushingEnabled")) : null;
-			// From here on each optional field becomes null when its key is absent or holds JSON
-			// null. The ContainsKey test must come before the indexer, because && short-circuits
-			// and the indexer returns null for a missing key.
+			_IsOptaneModule = data.ContainsKey("IsOptaneModule") && data["IsOptaneModule"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("IsOptaneModule")) : null;
+			_DoesFirmwareNeedUpdate = data.ContainsKey("DoesFirmwareNeedUpdate") && data["DoesFirmwareNeedUpdate"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("DoesFirmwareNeedUpdate")) : null;
+			_WindowsFlushingEnabled = data.ContainsKey("WindowsFlushingEnabled") && data["WindowsFlushingEnabled"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("WindowsFlushingEnabled")) : null;
+			// Each optional field becomes null when its key is absent or holds JSON null. The ContainsKey
+			// test must come before the indexer, because && short-circuits and the indexer returns null
+			// for a missing key.
 			_WindowsWriteCachePolicySetting = data.ContainsKey("WindowsWriteCachePolicySetting") && data["WindowsWriteCachePolicySetting"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("WindowsWriteCachePolicySetting")) : null;
 			_WindowsFlushingEnabled_real = data.ContainsKey("WindowsFlushingEnabled_real") && data["WindowsFlushingEnabled_real"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("WindowsFlushingEnabled_real")) : null;
 			_IsCpuAttachedStorage = data.ContainsKey("IsCpuAttachedStorage") && data["IsCpuAttachedStorage"].Type != JTokenType.Null ? TypeConverter.Parse<bool?>(data.Value<string>("IsCpuAttachedStorage")) : null;

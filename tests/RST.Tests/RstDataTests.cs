@@ -156,6 +156,26 @@ namespace RST.Tests
         }
 
         [Fact]
+        public void OmittedOptionalFieldsAreNull()
+        {
+            var disk = JObject.Parse(DiskRecord);
+            disk.Remove("IsOptaneModule");
+            disk.Remove("DoesFirmwareNeedUpdate");
+            disk.Remove("WindowsFlushingEnabled");
+            // the basic array status, without the extended fields
+            string array = """
+                {"Name": "A", "Id": "0", "ControllerId": "1", "State": "Normal", "TotalSize": "10",
+                 "FreeSize": "0", "IsWriteCacheEnabled": "Active", "MinDiskSize": "5"}
+                """;
+            string folder = TestFolder.Create(("Disk", Reply("Disk", disk.ToString())), ("RaidArray", Reply("RaidArray", array)));
+            using (var data = Open(folder))
+            {
+                Assert.Null(data.DiskList.Single().DoesFirmwareNeedUpdate);
+                Assert.Null(data.RaidArrayList.Single().NumberOfDisks);
+            }
+        }
+
+        [Fact]
         public void RstDataReadsOnceAndRstVolatileDataAtEveryCall()
         {
             string folder = TestFolder.Create(("Controller", Reply("Controller", ControllerRecord)),
