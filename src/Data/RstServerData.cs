@@ -19,8 +19,7 @@ namespace RST.Data
         {
             // Fetches info once and checks the call result and access rights from that same
             // response.
-            RstServerInfo retVal = this.GetServerInfo();
-            this.CheckPriviliges(retVal);
+            this.CheckPriviliges(this.GetServerInfo());
         }
 
         public IEnumerable<ServiceFeaturesEnum> GetServerFeatures()
@@ -71,13 +70,13 @@ namespace RST.Data
                 // known access problems
                 // UI instance already running
                 case ErrorCode.ERROR_RPC_SINGLE_INSTANCE_ALREADY_RUNNING:
-                    throw new RstDataException(0xA0090007, "UI instance already running");
+                    throw new RstDataException((uint)ErrorCode.ERROR_RPC_SINGLE_INSTANCE_ALREADY_RUNNING, "UI instance already running");
                 // UI instance running check failed
                 case ErrorCode.ERROR_RPC_SINGLE_INSTANCE_INTERNAL_ERROR:
-                    throw new RstDataException(0xA0080030, "UI instance running check failed");
+                    throw new RstDataException((uint)ErrorCode.ERROR_UI_SingleInstanceCheckFailed, "UI instance running check failed");
                 // Another instance of this app is already running
                 case ErrorCode.ERROR_RPC_SINGLE_INSTANCE_ALREADY_RUNNING_DUPLICATE:
-                    throw new RstDataException(0xA0090008, "Another instance of this app is already running");
+                    throw new RstDataException((uint)ErrorCode.ERROR_RPC_SINGLE_INSTANCE_ALREADY_RUNNING_DUPLICATE, "Another instance of this app is already running");
 
                 // (possibly) unknown access problems
                 default:
@@ -85,9 +84,9 @@ namespace RST.Data
                     {
                         // known & unknown access problems
                         case RstAccessRights.eRstAccessDenied:
-                            throw new RstDataException(0xA00906BC, $"RPC access denied. Call result: {serverInfo.CallResult}");
+                            throw new RstDataException((uint)ErrorCode.ERROR_RPC_CLIENT_COMMUNICATION_BLOCKED, $"RPC access denied. Call result: {serverInfo.CallResult}");
                         case RstAccessRights.eRstNoAdmin:
-                            throw new RstDataException(0xA0080009, "No admin priviliges");
+                            throw new RstDataException((uint)ErrorCode.ERROR_UI_NoAdminPrivilege, "No admin priviliges");
                         // Granted and unrecognised access values both pass without error.
                         case RstAccessRights.eRstAccessGranted:
                         default:
