@@ -57,7 +57,7 @@ namespace RST.Event
             foreach (RstEvents evt in System.Enum.GetValues(typeof(RstEvents)))
             {
                 TypeOfEventAttribute typeOfEvent =
-                    ((RstEvents)evt).GetType().GetMember(evt.ToString())[0]
+                    evt.GetType().GetMember(evt.ToString())[0]
                     .GetCustomAttributes(typeof(TypeOfEventAttribute), false)[0] as TypeOfEventAttribute;
                 // Only events of this instance's type are kept, and a match needs any shared bit,
                 // not all of the event's mask.

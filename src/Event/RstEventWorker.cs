@@ -39,7 +39,7 @@ namespace RST.Event
         bool _isRunning = false;              // running yes or no
         CancellationTokenSource _cancellationTokenSource;    // used to keep track of cancellation
         /// <summary>
-        /// Same mask that GetEventType applies inline: the event type sits in the upper 16 bits of
+        /// The mask that GetEventType applies: the event type sits in the upper 16 bits of
         /// controllerScsiHost.
         /// </summary>
         const uint _eventTypeMask = 0xFFFF0000;
@@ -234,7 +234,7 @@ namespace RST.Event
 
         private RstEventType GetEventType(UInt32 controllerScsiHost)
         {
-            uint num = (controllerScsiHost & 0xFFFF0000) >> 16;
+            uint num = (controllerScsiHost & _eventTypeMask) >> 16;
             // Values not defined in RstEventType map to Invalid, which HandleEvents then ignores.
             if (Enum.IsDefined(typeof(RstEventType), (int)num))
             {
