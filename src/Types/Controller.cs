@@ -86,15 +86,15 @@ namespace RST.Types
 
             // The optional fields below are taken as null when the key is absent or holds JSON
             // null, so replies that omit them still parse.
-            _RohiEnabled = ((data.ContainsKey("RohiEnabled") && (data["RohiEnabled"].Type != JTokenType.Null)) ? TypeConverter.Parse<bool?>(data.Value<string>("RohiEnabled")) : ((bool?)null));
+            _RohiEnabled = ((data.ContainsKey("RohiEnabled") && (data["RohiEnabled"].Type != JTokenType.Null)) ? TypeConverter.Parse<bool?>(data.Value<string>("RohiEnabled")) : null);
             // Unlike the required bit fields, this set stays null rather than empty when the reply
             // leaves it out, so callers must check for null before using it.
             _ControllerFlags = ((data.ContainsKey("ControllerFlags") && (data["ControllerFlags"].Type != JTokenType.Null)) ?TypeConverter.ParseBitField<ControllerFlagsEnum>(data.Value<string>("ControllerFlags")) : null);
-            _VmdRemapScheduled = ((data.ContainsKey("VmdRemapScheduled") && (data["VmdRemapScheduled"].Type != JTokenType.Null)) ? TypeConverter.Parse<bool?>(data.Value<string>("VmdRemapScheduled")) : ((bool?)null));
+            _VmdRemapScheduled = ((data.ContainsKey("VmdRemapScheduled") && (data["VmdRemapScheduled"].Type != JTokenType.Null)) ? TypeConverter.Parse<bool?>(data.Value<string>("VmdRemapScheduled")) : null);
             // Vendor and device IDs are read as 16-bit values; a value outside 0 to 65535 cannot
             // be stored in this field.
-            _VendorId = ((data.ContainsKey("VendorId") && (data["VendorId"].Type != JTokenType.Null)) ? TypeConverter.Parse<ushort?>(data.Value<string>("VendorId")) : ((ushort?)null));
-            _DeviceId = ((data.ContainsKey("DeviceId") && (data["DeviceId"].Type != JTokenType.Null)) ? TypeConverter.Parse<ushort?>(data.Value<string>("DeviceId")) : ((ushort?)null));
+            _VendorId = ((data.ContainsKey("VendorId") && (data["VendorId"].Type != JTokenType.Null)) ? TypeConverter.Parse<ushort?>(data.Value<string>("VendorId")) : null);
+            _DeviceId = ((data.ContainsKey("DeviceId") && (data["DeviceId"].Type != JTokenType.Null)) ? TypeConverter.Parse<ushort?>(data.Value<string>("DeviceId")) : null);
         }
     }
 }

@@ -137,12 +137,12 @@ namespace RST.Types
             _IsRestartRequired = TypeConverter.Parse<bool>((string)data["IsRestartRequired"]);
             _FastDiskHandle = (data["FastDiskHandle"].Type != Newtonsoft.Json.Linq.JTokenType.Null) ? TypeConverter.Parse<UInt32?>((string)data["FastDiskHandle"]) : null;
             _AcceleratedDiskHandle = (data["AcceleratedDiskHandle"].Type != Newtonsoft.Json.Linq.JTokenType.Null) ? TypeConverter.Parse<UInt32?>((string)data["AcceleratedDiskHandle"]) : null;
-            _IsSystemVolume = (!data.ContainsKey("IsSystemVolume") || data["IsSystemVolume"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? (bool?)null : TypeConverter.Parse<bool?>((string)data["IsSystemVolume"]);
+            _IsSystemVolume = (!data.ContainsKey("IsSystemVolume") || data["IsSystemVolume"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<bool?>((string)data["IsSystemVolume"]);
             _PhysicalSectorSize = (!data.ContainsKey("PhysicalSectorSize") || data["PhysicalSectorSize"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<UInt32?>((string)data["PhysicalSectorSize"]);
             _LogicalSectorSize = (!data.ContainsKey("LogicalSectorSize") || data["LogicalSectorSize"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<UInt32?>((string)data["LogicalSectorSize"]);
-            _FileCacheState = (!data.ContainsKey("FileCacheState") || data["FileCacheState"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? (FileCacheStateEnum?)null : TypeConverter.Parse<FileCacheStateEnum?>((string)data["FileCacheState"]);
-            _MigrationType = (!data.ContainsKey("MigrationType") || data["MigrationType"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? (OptaneMigrationTypeEnum?)null : TypeConverter.Parse<OptaneMigrationTypeEnum?>((string)data["MigrationType"]);
-            _FileCacheSize = (!data.ContainsKey("FileCacheSize") || data["FileCacheSize"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? (ulong?)null : TypeConverter.Parse<ulong?>((string)data["FileCacheSize"]);
+            _FileCacheState = (!data.ContainsKey("FileCacheState") || data["FileCacheState"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<FileCacheStateEnum?>((string)data["FileCacheState"]);
+            _MigrationType = (!data.ContainsKey("MigrationType") || data["MigrationType"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<OptaneMigrationTypeEnum?>((string)data["MigrationType"]);
+            _FileCacheSize = (!data.ContainsKey("FileCacheSize") || data["FileCacheSize"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<ulong?>((string)data["FileCacheSize"]);
         }
     }
 }

@@ -72,7 +72,7 @@ namespace RST.Types
             _MigrAddDiskRequired = TypeConverter.ParseBitField<RaidLevelEnum>((string)data["MigrAddDiskRequired"]);
             _DefaultStripSizeMix = data["DefaultStripSizeMix"].Select(x => TypeConverter.Parse<StripSizeEnum>((string)x)).ToList();
             _DefaultStripSizeSSD = data["DefaultStripSizeSSD"].Select(x => TypeConverter.Parse<StripSizeEnum>((string)x)).ToList();
-            _MaxDisks = (!data.ContainsKey("MaxDisks") || data["MaxDisks"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? (UInt32?)null : TypeConverter.Parse<UInt32?>((string)data["MaxDisks"]);
+            _MaxDisks = (!data.ContainsKey("MaxDisks") || data["MaxDisks"].Type == Newtonsoft.Json.Linq.JTokenType.Null) ? null : TypeConverter.Parse<UInt32?>((string)data["MaxDisks"]);
         }
     }
 }

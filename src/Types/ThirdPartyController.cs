@@ -74,13 +74,13 @@ namespace RST.Types
             _BuildDriverVersion = TypeConverter.Parse<int>(data.Value<string>("BuildDriverVersion"));
             // Parse<bool?> is used so the nullable type is kept; the key check still matters
             // because a present non-null value must be "True" or "False" for Convert.ChangeType.
-            _RohiEnabled = (data.ContainsKey("RohiEnabled") && data["RohiEnabled"].Type != JTokenType.Null) ? TypeConverter.Parse<bool?>(data.Value<string>("RohiEnabled")) : (bool?)null;
+            _RohiEnabled = (data.ContainsKey("RohiEnabled") && data["RohiEnabled"].Type != JTokenType.Null) ? TypeConverter.Parse<bool?>(data.Value<string>("RohiEnabled")) : null;
             _ControllerFlags = (data.ContainsKey("ControllerFlags") && data["ControllerFlags"].Type != JTokenType.Null) ? TypeConverter.ParseBitField<ControllerFlagsEnum>(data.Value<string>("ControllerFlags")) : null;
-            _VmdRemapScheduled = (data.ContainsKey("VmdRemapScheduled") && data["VmdRemapScheduled"].Type != JTokenType.Null) ? TypeConverter.Parse<bool?>(data.Value<string>("VmdRemapScheduled")) : (bool?)null;
+            _VmdRemapScheduled = (data.ContainsKey("VmdRemapScheduled") && data["VmdRemapScheduled"].Type != JTokenType.Null) ? TypeConverter.Parse<bool?>(data.Value<string>("VmdRemapScheduled")) : null;
             // VendorId and DeviceId are read as decimal strings; a hex form or a value above 65535
             // throws rather than being truncated.
-            _VendorId = (data.ContainsKey("VendorId") && data["VendorId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("VendorId")) : (ushort?)null;
-            _DeviceId = (data.ContainsKey("DeviceId") && data["DeviceId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("DeviceId")) : (ushort?)null;
+            _VendorId = (data.ContainsKey("VendorId") && data["VendorId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("VendorId")) : null;
+            _DeviceId = (data.ContainsKey("DeviceId") && data["DeviceId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("DeviceId")) : null;
         }
     }
 }

@@ -111,10 +111,10 @@ namespace RST.Types
             // ControllerSerialNumber would already be null on a missing key; the explicit check
             // keeps the optional-field pattern the same as the other nullable fields.
             _ControllerSerialNumber = (data.ContainsKey("ControllerSerialNumber") && data["ControllerSerialNumber"].Type != JTokenType.Null) ? TypeConverter.Parse<string>(data.Value<string>("ControllerSerialNumber")) : null;
-            _NvmeControllerVendorId = (data.ContainsKey("NvmeControllerVendorId") && data["NvmeControllerVendorId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("NvmeControllerVendorId")) : (ushort?)null;
-            _NvmeControllerDeviceId = (data.ContainsKey("NvmeControllerDeviceId") && data["NvmeControllerDeviceId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("NvmeControllerDeviceId")) : (ushort?)null;
+            _NvmeControllerVendorId = (data.ContainsKey("NvmeControllerVendorId") && data["NvmeControllerVendorId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("NvmeControllerVendorId")) : null;
+            _NvmeControllerDeviceId = (data.ContainsKey("NvmeControllerDeviceId") && data["NvmeControllerDeviceId"].Type != JTokenType.Null) ? TypeConverter.Parse<ushort?>(data.Value<string>("NvmeControllerDeviceId")) : null;
             // Absent and JSON null both give null here, which is distinct from a reported false.
-            _IsPasswordProtected = (data.ContainsKey("IsPasswordProtected") && data["IsPasswordProtected"].Type != JTokenType.Null) ? TypeConverter.Parse<bool?>(data.Value<string>("IsPasswordProtected")) : (bool?)null;
+            _IsPasswordProtected = (data.ContainsKey("IsPasswordProtected") && data["IsPasswordProtected"].Type != JTokenType.Null) ? TypeConverter.Parse<bool?>(data.Value<string>("IsPasswordProtected")) : null;
         }
     }
 }

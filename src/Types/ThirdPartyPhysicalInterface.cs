@@ -70,8 +70,8 @@ namespace RST.Types
             _PhyAddressLun = TypeConverter.Parse<int>(data.Value<string>("PhyAddressLun"));
             // Parse is called with the nullable enum so the underlying enum type is found for
             // Enum.Parse and the result boxes back into PcieBusWidthEnum?.
-            _RemapPcieBusWidth = (data.ContainsKey("RemapPcieBusWidth") && data["RemapPcieBusWidth"].Type != JTokenType.Null) ? TypeConverter.Parse<PcieBusWidthEnum?>(data.Value<string>("RemapPcieBusWidth")) : (PcieBusWidthEnum?)null;
-            _RemapPcieBusSpeed = (data.ContainsKey("RemapPcieBusSpeed") && data["RemapPcieBusSpeed"].Type != JTokenType.Null) ? TypeConverter.Parse<PcieBusSpeedEnum?>(data.Value<string>("RemapPcieBusSpeed")) : (PcieBusSpeedEnum?)null;
+            _RemapPcieBusWidth = (data.ContainsKey("RemapPcieBusWidth") && data["RemapPcieBusWidth"].Type != JTokenType.Null) ? TypeConverter.Parse<PcieBusWidthEnum?>(data.Value<string>("RemapPcieBusWidth")) : null;
+            _RemapPcieBusSpeed = (data.ContainsKey("RemapPcieBusSpeed") && data["RemapPcieBusSpeed"].Type != JTokenType.Null) ? TypeConverter.Parse<PcieBusSpeedEnum?>(data.Value<string>("RemapPcieBusSpeed")) : null;
         }
     }
 }
