@@ -173,7 +173,7 @@ namespace RST.Actions
         }
 
         /// <summary>
-        /// The status flag is sent as a JSON boolean under the key "status".
+        /// The status flag is sent as the string "True" or "False" under the key "status".
         /// </summary>
         public uint SetLpmStatus(bool status)
         {
